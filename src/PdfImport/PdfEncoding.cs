@@ -22,6 +22,23 @@ namespace C1.PdfImport
 				internal string nameFontEncoding;
 
 				/// <summary>
+				/// Fills Differences from the items of a /Differences array: a code, then the
+				/// names that take it and the codes after it.
+				/// </summary>
+				internal PdfEncoding(object[] differences)
+				{
+						_differences = new Dictionary<int, string>();
+						int code = 0;
+						foreach (object item in differences)
+						{
+								if (item is int)
+										code = (int)item;
+								else
+										_differences[code++] = (string)item;
+						}
+				}
+
+				/// <summary>
 				/// Returns the stored dictionary itself, not a copy, so callers' edits change this
 				/// encoding.
 				/// </summary>

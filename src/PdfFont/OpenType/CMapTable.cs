@@ -1,0 +1,9 @@
+namespace C1.PdfFont.OpenType
+{
+	/// <summary>
+	/// The cmap table of a font.
+	/// </summary>
+	internal class CMapTable
+	{
+	}
+}
