@@ -44,18 +44,17 @@ namespace C1.PdfFont.OpenType
             if (Count == 0) return;
 
             subrs = new byte[Count][];
-            var count = Count;
             // Type 1 charstrings use no bias; otherwise size decides it, e.g. 1239 entries give
             // 107 and 1240 give 1131.
             if (CharstringType == 1)
             {
                 bias = 0;
             }
-            else if (count < 1240)
+            else if (Count < 1240)
             {
                 bias = 107;
             }
-            else if (count < 33900)
+            else if (Count < 33900)
             {
                 bias = 1131;
             }
